@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace XamGeographicMapKMLCase
+{
+    public partial class App : Application
+    {
+    }
+}
