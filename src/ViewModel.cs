@@ -23,10 +23,7 @@ namespace XamGeographicMapKMLCase
             // in the file.
             root.XmlResolver = null;
             root.Load("doc.kml");
-            foreach (XmlNode node in root.DocumentElement.ChildNodes)
-            {
-                RecursiveXmlNodeLoop(node);
-            }
+            RecursiveXmlNodeLoop(root.DocumentElement);
         }
 
         public void RecursiveXmlNodeLoop(XmlNode parentNode)

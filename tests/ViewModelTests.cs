@@ -16,18 +16,19 @@ namespace XamGeographicMapKMLCase
         }
 
         [Fact]
-        public void FindsNestedPlacemarksAndSkipsThoseWithoutPoint()
+        public void FindsTopLevelAndNestedPlacemarksAndSkipsThoseWithoutPoint()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "doc.kml"),
-                "<kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
+                "<kml xmlns=\"http://www.opengis.net/kml/2.2\">"
+                + "<Placemark><name>A</name><Point><coordinates>-122.08,37.42,0</coordinates></Point></Placemark><Document>"
                 + "<Folder><Placemark><Point><coordinates>1.5,2.5,0</coordinates></Point></Placemark></Folder>"
                 + "<Placemark><LineString><coordinates>3,4,0 5,6,0</coordinates></LineString></Placemark>"
                 + "</Document></kml>");
             ViewModel model = LoadFrom(folder);
             Directory.Delete(folder, true);
-            Assert.Equal(new[] { new Point(1.5, 2.5) }, model.Data);
+            Assert.Equal(new[] { new Point(-122.08, 37.42), new Point(1.5, 2.5) }, model.Data);
         }
 
         private static ViewModel LoadFrom(string folder)
