@@ -36,10 +36,9 @@ namespace XamGeographicMapKMLCase
                 // match; a Placemark is never searched deeper.
                 if (childNode.Name.Contains("Placemark"))
                 {
-                    XmlNode TrackNode = childNode;
                     XmlNode PointNode = null;
                     XmlNode CoordinateNode = null;
-                    foreach (XmlNode tempNode in TrackNode.ChildNodes)
+                    foreach (XmlNode tempNode in childNode.ChildNodes)
                     {
                         // Only the first child named with "Point" is used.
                         if (tempNode.Name.Contains("Point"))
